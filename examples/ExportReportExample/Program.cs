@@ -8,11 +8,17 @@ namespace ExportReportExample
 
     public class ArgumentsReport : BaseEarfitExportReport
     {
+        #region Public Properties
+
         public override string Name => "Arguments report";
 
         public override string Description => "Lists the command-line arguments";
 
         public override bool ShowNotification => false;
+
+        #endregion
+
+        #region Public Methods and Operators
 
         public override EF5DataSet ExecuteQuery(ISupportReportParameters support)
         {
@@ -27,6 +33,8 @@ namespace ExportReportExample
 
             return dataSet;
         }
+
+        #endregion
     }
 
     public static class Program

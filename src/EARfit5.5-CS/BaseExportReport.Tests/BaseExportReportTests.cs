@@ -8,11 +8,17 @@ namespace EARfit5.BaseExportReport.Tests
     {
         private class TestReport : BaseEarfitExportReport
         {
+            #region Public Properties
+
             public override string Name => "Test report";
 
             public override string Description => "For tests";
 
             public override bool ShowNotification => false;
+
+            #endregion
+
+            #region Public Methods and Operators
 
             public override EF5DataSet ExecuteQuery(ISupportReportParameters support)
             {
@@ -21,6 +27,8 @@ namespace EARfit5.BaseExportReport.Tests
                 dataSet.Tables[0].Rows.Add("42");
                 return dataSet;
             }
+
+            #endregion
         }
 
         [Fact]
